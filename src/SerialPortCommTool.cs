@@ -15,6 +15,20 @@ namespace SerialPortCommTool
         public SerialPortCommTool()
         {
             InitializeComponent();
+            //Mono不触发DataReceived事件, 改为定时查询串口
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                Timer monoRxTimer = new Timer(components);
+                monoRxTimer.Interval = 20;
+                monoRxTimer.Tick += delegate(object sender, EventArgs e)
+                {
+                    if (serialPort1.IsOpen && serialPort1.BytesToRead > 0)
+                    {
+                        serialPort1_DataReceived(serialPort1, null);
+                    }
+                };
+                monoRxTimer.Enabled = true;
+            }
         }
         public static bool bTxHexChecked = false;
 
