@@ -210,7 +210,11 @@ namespace SerialPortCommTool
             
             textBoxRx.Invoke(new MethodInvoker(delegate()
             {
-                if (checkBoxRxTime.Checked)
+                if (checkBoxPauseRx.Checked)
+                {
+                    //暂停显示: 只计数, 不显示
+                }
+                else if (checkBoxRxTime.Checked)
                 {
                       // Timestamp mode adds one stamped line per DataReceived event, so a single
                       // message may be split over several lines.
@@ -263,7 +267,7 @@ namespace SerialPortCommTool
                         // bytes 0x01 0x02 0x03.
                         byte[] bytes = strToHexBytes(strtx);
                         serialPort1.Write(bytes, 0, bytes.Length);
-                        mTxDatCnt += strtx.Length / 2;
+                        mTxDatCnt += bytes.Length;
                     }
                     else
                     {  

@@ -222,6 +222,23 @@ namespace SerialPortCommTool.Tests
         }
 
         [Fact]
+        public void PausedDataIsCountedButNotShown()
+        {
+            WithOpenPort((form, peer) =>
+            {
+                TextBox rx = Get<TextBox>(form, "textBoxRx"), rxCount = Get<TextBox>(form, "textBoxRxCnt");
+                Tick(form, "checkBoxPauseRx", true);
+                peer.Write("ab");
+                WaitFor(() => rxCount.Text == "2");
+                Assert.Equal("", rx.Text);
+                Tick(form, "checkBoxPauseRx", false);
+                peer.Write("cd");
+                WaitFor(() => rx.Text == "cd");
+                Assert.Equal("4", rxCount.Text);
+            });
+        }
+
+        [Fact]
         public void SendTypedText()
         {
             WithOpenPort((form, peer) =>
@@ -262,6 +279,21 @@ namespace SerialPortCommTool.Tests
                 peer.Read(bytes, 0, bytes.Length);
                 Assert.Equal(new byte[] { 0x01, 0x02, 0x0A }, bytes);
                 Assert.Equal("3", Get<TextBox>(form, "textBoxTxCnt").Text);
+            });
+        }
+
+        [Fact]
+        public void OddLengthHexCountsBytesWritten()
+        {
+            WithOpenPort((form, peer) =>
+            {
+                Tick(form, "checkBoxTxHEX", true);
+                Get<TextBox>(form, "textBoxTx").Text = "ABC";
+                Click(form, "buttonTxDat");
+                WaitFor(() => peer.BytesToRead >= 2);
+                Assert.Equal(0xAB, peer.ReadByte());
+                Assert.Equal(0x0C, peer.ReadByte());
+                Assert.Equal("2", Get<TextBox>(form, "textBoxTxCnt").Text);
             });
         }
 
