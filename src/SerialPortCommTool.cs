@@ -159,6 +159,8 @@ namespace SerialPortCommTool
                 try
                 {
                     serialPort1.Close();
+                    //关闭串口时停止自动发送
+                    checkBoxAutoTx.Checked = false;
                     textBoxCommPortStatus.Clear();
                     pictureBoxClosePort.Visible = true;
                     pictureBoxOpenPort.Visible = false;
@@ -187,13 +189,12 @@ namespace SerialPortCommTool
         {
              string serialReadStringTemp = null;
             // DataReceived runs on a SerialPort worker thread, not the UI thread, so every control
-            // update below goes through Invoke. The count is taken from BytesToRead before the
-            // read empties the buffer.
-            mRxDatCnt += serialPort1.BytesToRead;
+            // update below goes through BeginInvoke. Close on the UI thread waits for this thread,
+            // so waiting here for the UI thread would hang both. The count adds what was read.
             if (checkBoxRxHEX.Checked)
             {
                 byte[] readBuffer = new byte[serialPort1.BytesToRead];
-                serialPort1.Read(readBuffer, 0, readBuffer.Length);
+                mRxDatCnt += serialPort1.Read(readBuffer, 0, readBuffer.Length);
                 for (int i = 0; i < readBuffer.Length; i++)
                 {
                     // Hex display writes each byte as two upper-case digits plus a space, e.g.
@@ -204,11 +205,12 @@ namespace SerialPortCommTool
             else
             {
                 serialReadStringTemp = serialPort1.ReadExisting();
+                mRxDatCnt += serialReadStringTemp.Length;
             }
 
-            textBoxRxCnt.Invoke(new MethodInvoker(delegate() { textBoxRxCnt.Text = mRxDatCnt.ToString(); }));
+            textBoxRxCnt.BeginInvoke(new MethodInvoker(delegate() { textBoxRxCnt.Text = mRxDatCnt.ToString(); }));
             
-            textBoxRx.Invoke(new MethodInvoker(delegate()
+            textBoxRx.BeginInvoke(new MethodInvoker(delegate()
             {
                 if (checkBoxPauseRx.Checked)
                 {
@@ -242,11 +244,19 @@ namespace SerialPortCommTool
             savefile.RestoreDirectory = true;
             if (savefile.ShowDialog() == DialogResult.OK)
             {
-                StreamWriter sw = new StreamWriter(savefile.FileName, false);
-                // This saves the text as displayed, so data shown in hex mode is saved as hex
-                // text. The file is overwritten, not appended.
-                sw.Write(textBoxRx.Text);
-                sw.Close();
+                try
+                {
+                    using (StreamWriter sw = new StreamWriter(savefile.FileName, false))
+                    {
+                        // This saves the text as displayed, so data shown in hex mode is saved as
+                        // hex text. The file is overwritten, not appended.
+                        sw.Write(textBoxRx.Text);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
@@ -349,18 +359,25 @@ namespace SerialPortCommTool
                 if (textBoxRx.Text.Length > 0)
                 {
                     // This needs the box to hold only hex pairs and spaces, as the hex display
-                    // writes them.
-                    temp = textBoxRx.Text.Replace(" ", "");
-                    byte[] bytes = strToHexBytes(temp);
-                    temp1 = Encoding.Default.GetString(bytes);//使用系统默认编码方式来编码
-                    textBoxRx.Text = temp1;
+                    // writes them; anything else, such as timestamps, is reported and left as is.
+                    try
+                    {
+                        temp = textBoxRx.Text.Replace(" ", "");
+                        byte[] bytes = strToHexBytes(temp);
+                        temp1 = Encoding.Default.GetString(bytes);//使用系统默认编码方式来编码
+                        textBoxRx.Text = temp1;
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
         }
-        //设置周期只为数字
+        //设置周期只为数字, 退格键可删除
         private void textBoxAutoTxTime_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!(char.IsNumber(e.KeyChar)))
+            if (!(char.IsNumber(e.KeyChar)) && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -399,10 +416,17 @@ namespace SerialPortCommTool
                 //将textBox里的字符串转换为字节数组再把字节数组编码为字符串
                 if (textBoxTx.Text.Length > 0)
                 {
-                    temp = textBoxTx.Text.Replace(" ", "");
-                    byte[] bytes = strToHexBytes(temp);
-                    temp1 = Encoding.Default.GetString(bytes);//使用系统默认编码方式来编码
-                    textBoxTx.Text = temp1;
+                    try
+                    {
+                        temp = textBoxTx.Text.Replace(" ", "");
+                        byte[] bytes = strToHexBytes(temp);
+                        temp1 = Encoding.Default.GetString(bytes);//使用系统默认编码方式来编码
+                        textBoxTx.Text = temp1;
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
                 bTxHexChecked = false;
             }
@@ -436,9 +460,10 @@ namespace SerialPortCommTool
                 buttonTxDat.Enabled = (!checkBoxAutoTx.Checked);
                 AutoTxTimer.Enabled = checkBoxAutoTx.Checked;
             }
-            else
+            else if (checkBoxAutoTx.Checked)
             {
                 MessageBox.Show("发送周期必须大于0");
+                checkBoxAutoTx.Checked = false;
             }
             
         }

@@ -218,6 +218,17 @@ namespace SerialPortCommTool.Tests
                 peer.Write("x");
                 WaitFor(() => rx.Text.Contains("x"));
                 Assert.Matches(@"^【\d{4}-\d\d-\d\d \d\d:\d\d:\d\d:\d{4}】x\s*$", rx.Text);
+
+                // Stamped hex lines are not all hex, so unticking hex reports that and keeps them.
+                rx.Clear();
+                Tick(form, "checkBoxRxHEX", true);
+                peer.Write("x");
+                WaitFor(() => rx.Text.Contains("78"));
+                string shown = rx.Text;
+                Func<string> caption = AnswerMessageBox(form);
+                Tick(form, "checkBoxRxHEX", false);
+                Assert.Equal("提示信息", caption());
+                Assert.Equal(shown, rx.Text);
             });
         }
 
@@ -279,6 +290,12 @@ namespace SerialPortCommTool.Tests
                 peer.Read(bytes, 0, bytes.Length);
                 Assert.Equal(new byte[] { 0x01, 0x02, 0x0A }, bytes);
                 Assert.Equal("3", Get<TextBox>(form, "textBoxTxCnt").Text);
+
+                tx.Text = "zz";
+                Func<string> caption = AnswerMessageBox(form);
+                Tick(form, "checkBoxTxHEX", false);
+                Assert.Equal("提示信息", caption());
+                Assert.Equal("zz", tx.Text);
             });
         }
 
@@ -315,6 +332,14 @@ namespace SerialPortCommTool.Tests
                 Assert.True(period.Enabled);
                 Assert.True(send.Enabled);
                 Assert.False(Get<System.Windows.Forms.Timer>(form, "AutoTxTimer").Enabled);
+
+                // Closing the port while it runs stops it, with no error on the next tick.
+                Tick(form, "checkBoxAutoTx", true);
+                Click(form, "buttonOpenCommPort");
+                Assert.False(Get<CheckBox>(form, "checkBoxAutoTx").Checked);
+                Assert.False(Get<System.Windows.Forms.Timer>(form, "AutoTxTimer").Enabled);
+                Assert.True(period.Enabled);
+                Assert.True(send.Enabled);
             });
         }
 
