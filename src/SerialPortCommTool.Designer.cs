@@ -26,10 +26,10 @@ namespace SerialPortCommTool
             this.comboBoxCommPort = new System.Windows.Forms.ComboBox();
             this.comboBoxDataBits = new System.Windows.Forms.ComboBox();
             this.labelBaundRate = new System.Windows.Forms.Label();
-            this.comboBoxPriority = new System.Windows.Forms.ComboBox();
+            this.comboBoxParity = new System.Windows.Forms.ComboBox();
             this.comboBoxBaundRate = new System.Windows.Forms.ComboBox();
             this.labelDataBits = new System.Windows.Forms.Label();
-            this.labelPriority = new System.Windows.Forms.Label();
+            this.labelParity = new System.Windows.Forms.Label();
             this.labelStopBits = new System.Windows.Forms.Label();
             this.textBoxRx = new System.Windows.Forms.TextBox();
             this.textBoxTx = new System.Windows.Forms.TextBox();
@@ -57,7 +57,7 @@ namespace SerialPortCommTool
             this.butOpenCale = new System.Windows.Forms.Button();
             this.checkBoxTxEndClear = new System.Windows.Forms.CheckBox();
             this.butClearTxDat = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
+            this.labelRxCnt = new System.Windows.Forms.Label();
             this.labelTxCnt = new System.Windows.Forms.Label();
             this.groupBoxSerialCommPort.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxOpenPort)).BeginInit();
@@ -76,10 +76,10 @@ namespace SerialPortCommTool
             this.groupBoxSerialCommPort.Controls.Add(this.comboBoxCommPort);
             this.groupBoxSerialCommPort.Controls.Add(this.comboBoxDataBits);
             this.groupBoxSerialCommPort.Controls.Add(this.labelBaundRate);
-            this.groupBoxSerialCommPort.Controls.Add(this.comboBoxPriority);
+            this.groupBoxSerialCommPort.Controls.Add(this.comboBoxParity);
             this.groupBoxSerialCommPort.Controls.Add(this.comboBoxBaundRate);
             this.groupBoxSerialCommPort.Controls.Add(this.labelDataBits);
-            this.groupBoxSerialCommPort.Controls.Add(this.labelPriority);
+            this.groupBoxSerialCommPort.Controls.Add(this.labelParity);
             this.groupBoxSerialCommPort.Controls.Add(this.labelStopBits);
             this.groupBoxSerialCommPort.Location = new System.Drawing.Point(2, 1);
             this.groupBoxSerialCommPort.Name = "groupBoxSerialCommPort";
@@ -164,14 +164,14 @@ namespace SerialPortCommTool
             this.labelBaundRate.TabIndex = 2;
             this.labelBaundRate.Text = "波特率";
             // 
-            // comboBoxPriority
+            // comboBoxParity
             // 
-            this.comboBoxPriority.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxPriority.FormattingEnabled = true;
-            this.comboBoxPriority.Location = new System.Drawing.Point(62, 64);
-            this.comboBoxPriority.Name = "comboBoxPriority";
-            this.comboBoxPriority.Size = new System.Drawing.Size(66, 20);
-            this.comboBoxPriority.TabIndex = 7;
+            this.comboBoxParity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxParity.FormattingEnabled = true;
+            this.comboBoxParity.Location = new System.Drawing.Point(62, 64);
+            this.comboBoxParity.Name = "comboBoxParity";
+            this.comboBoxParity.Size = new System.Drawing.Size(66, 20);
+            this.comboBoxParity.TabIndex = 7;
             // 
             // comboBoxBaundRate
             // 
@@ -191,14 +191,14 @@ namespace SerialPortCommTool
             this.labelDataBits.TabIndex = 6;
             this.labelDataBits.Text = "数据位";
             // 
-            // labelPriority
+            // labelParity
             // 
-            this.labelPriority.AutoSize = true;
-            this.labelPriority.Location = new System.Drawing.Point(6, 66);
-            this.labelPriority.Name = "labelPriority";
-            this.labelPriority.Size = new System.Drawing.Size(41, 12);
-            this.labelPriority.TabIndex = 4;
-            this.labelPriority.Text = "校验位";
+            this.labelParity.AutoSize = true;
+            this.labelParity.Location = new System.Drawing.Point(6, 66);
+            this.labelParity.Name = "labelParity";
+            this.labelParity.Size = new System.Drawing.Size(41, 12);
+            this.labelParity.TabIndex = 4;
+            this.labelParity.Text = "校验位";
             // 
             // labelStopBits
             // 
@@ -467,14 +467,14 @@ namespace SerialPortCommTool
             this.butClearTxDat.UseVisualStyleBackColor = true;
             this.butClearTxDat.Click += new System.EventHandler(this.butClearTxDat_Click);
             // 
-            // label1
+            // labelRxCnt
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(289, 464);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(29, 12);
-            this.label1.TabIndex = 26;
-            this.label1.Text = "接收";
+            this.labelRxCnt.AutoSize = true;
+            this.labelRxCnt.Location = new System.Drawing.Point(289, 464);
+            this.labelRxCnt.Name = "labelRxCnt";
+            this.labelRxCnt.Size = new System.Drawing.Size(29, 12);
+            this.labelRxCnt.TabIndex = 26;
+            this.labelRxCnt.Text = "接收";
             // 
             // labelTxCnt
             // 
@@ -492,7 +492,7 @@ namespace SerialPortCommTool
             this.BackColor = System.Drawing.SystemColors.MenuHighlight;
             this.ClientSize = new System.Drawing.Size(553, 487);
             this.Controls.Add(this.labelTxCnt);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.labelRxCnt);
             this.Controls.Add(this.butClearTxDat);
             this.Controls.Add(this.groupBoxTxStatus);
             this.Controls.Add(this.textBoxTxCnt);
@@ -527,9 +527,9 @@ namespace SerialPortCommTool
         private System.Windows.Forms.Label labelCommPort;
         private System.Windows.Forms.Label labelBaundRate;
         private System.Windows.Forms.Label labelDataBits;
-        private System.Windows.Forms.Label labelPriority;
+        private System.Windows.Forms.Label labelParity;
         private System.Windows.Forms.Label labelStopBits;
-        private System.Windows.Forms.ComboBox comboBoxPriority;
+        private System.Windows.Forms.ComboBox comboBoxParity;
         private System.Windows.Forms.ComboBox comboBoxBaundRate;
         private System.Windows.Forms.ComboBox comboBoxStopBits;
         private System.Windows.Forms.ComboBox comboBoxCommPort;
@@ -562,7 +562,7 @@ namespace SerialPortCommTool
         private System.Windows.Forms.CheckBox checkBoxRxTime;
         private System.Windows.Forms.CheckBox checkBoxTxEndClear;
         private System.Windows.Forms.Button butClearTxDat;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label labelRxCnt;
         private System.Windows.Forms.Label labelTxCnt;
         private System.Windows.Forms.Button butOpenCale;
     }

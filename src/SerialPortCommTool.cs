@@ -55,12 +55,12 @@ namespace SerialPortCommTool
             comboBoxBaundRate.Items.Add("115200");
             comboBoxBaundRate.SelectedIndex = 0;
             //----初始化串口校验位列表----//
-            comboBoxPriority.Items.Add("NONE");
-            comboBoxPriority.Items.Add("ODD");
-            comboBoxPriority.Items.Add("EVEN");
-            comboBoxPriority.Items.Add("MARK");
-            comboBoxPriority.Items.Add("SPACE");
-            comboBoxPriority.SelectedIndex = 0;
+            comboBoxParity.Items.Add("NONE");
+            comboBoxParity.Items.Add("ODD");
+            comboBoxParity.Items.Add("EVEN");
+            comboBoxParity.Items.Add("MARK");
+            comboBoxParity.Items.Add("SPACE");
+            comboBoxParity.SelectedIndex = 0;
             //----初始化数据位列表----//
             comboBoxDataBits.Items.Add("5");
             comboBoxDataBits.Items.Add("6");
@@ -92,11 +92,11 @@ namespace SerialPortCommTool
             serialPort1.PortName = comboBoxCommPort.Text.Trim();
             //get baund rate
             serialPort1.BaudRate = Convert.ToInt32(comboBoxBaundRate.Text.Trim());
-            //get priverty
+            //get parity
             Parity parity = Parity.None;
             // The indices follow the order the items were added in the Load handler, so the two
             // lists must be kept in the same order.
-            switch (comboBoxPriority.SelectedIndex)
+            switch (comboBoxParity.SelectedIndex)
             {
                 case 0: parity = Parity.None; break;
                 case 1: parity = Parity.Odd; break;
@@ -120,7 +120,7 @@ namespace SerialPortCommTool
             serialPort1.DataBits = Convert.ToInt32(comboBoxDataBits.Text.Trim());
             //---display comm port status---//
             textBoxCommPortStatus.Text = serialPort1.PortName + ',' + serialPort1.BaudRate.ToString() +
-                ',' + comboBoxPriority.Text.Trim() + ',' + serialPort1.DataBits.ToString() +
+                ',' + comboBoxParity.Text.Trim() + ',' + serialPort1.DataBits.ToString() +
                 ',' + comboBoxStopBits.Text.Trim();
         }
 
@@ -146,7 +146,7 @@ namespace SerialPortCommTool
                     comboBoxCommPort.Enabled = false;
                     comboBoxBaundRate.Enabled = false;
                     comboBoxDataBits.Enabled = false;
-                    comboBoxPriority.Enabled = false;
+                    comboBoxParity.Enabled = false;
                     comboBoxStopBits.Enabled = false;
                 }
                 catch (Exception ex)
@@ -174,7 +174,7 @@ namespace SerialPortCommTool
                     comboBoxCommPort.Enabled = true;
                     comboBoxBaundRate.Enabled = true;
                     comboBoxDataBits.Enabled = true;
-                    comboBoxPriority.Enabled = true;
+                    comboBoxParity.Enabled = true;
                     comboBoxStopBits.Enabled = true;
                 }
                 catch (Exception ex)

@@ -122,7 +122,7 @@ namespace SerialPortCommTool.Tests
         {
             WithForm(form =>
             {
-                ComboBox baud = Get<ComboBox>(form, "comboBoxBaundRate"), parity = Get<ComboBox>(form, "comboBoxPriority");
+                ComboBox baud = Get<ComboBox>(form, "comboBoxBaundRate"), parity = Get<ComboBox>(form, "comboBoxParity");
                 ComboBox dataBits = Get<ComboBox>(form, "comboBoxDataBits"), stopBits = Get<ComboBox>(form, "comboBoxStopBits");
                 Assert.Equal(new[] { "9600", "19200", "38400", "57600", "115200" }, baud.Items.Cast<string>());
                 Assert.Equal("9600", baud.Text);
@@ -147,10 +147,10 @@ namespace SerialPortCommTool.Tests
         {
             WithForm(form =>
             {
-                string[] lists = { "comboBoxCommPort", "comboBoxBaundRate", "comboBoxPriority", "comboBoxDataBits", "comboBoxStopBits" };
+                string[] lists = { "comboBoxCommPort", "comboBoxBaundRate", "comboBoxParity", "comboBoxDataBits", "comboBoxStopBits" };
                 Get<ComboBox>(form, "comboBoxCommPort").SelectedItem = "/dev/ttyS90";
                 Get<ComboBox>(form, "comboBoxBaundRate").SelectedItem = "19200";
-                Get<ComboBox>(form, "comboBoxPriority").SelectedItem = "EVEN";
+                Get<ComboBox>(form, "comboBoxParity").SelectedItem = "EVEN";
                 Get<ComboBox>(form, "comboBoxDataBits").SelectedItem = "7";
                 Get<ComboBox>(form, "comboBoxStopBits").SelectedItem = "2";
                 Click(form, "buttonOpenCommPort");
