@@ -265,23 +265,21 @@ namespace SerialPortCommTool
         public static int mTxDatCnt = 0;
         private void SerialPortSendTextDat()
         {
-            string strtx = string.Empty;
              try
             {
                  if (checkBoxTxHEX.Checked)
                 {
                     if (bTxHexChecked)
                     {
-                        strtx = textBoxTx.Text.Replace(" ", "");
                         // Spaces are removed first, so "01 02 03" and "010203" both send the three
                         // bytes 0x01 0x02 0x03.
-                        byte[] bytes = strToHexBytes(strtx);
+                        byte[] bytes = strToHexBytes(textBoxTx.Text.Replace(" ", ""));
                         serialPort1.Write(bytes, 0, bytes.Length);
                         mTxDatCnt += bytes.Length;
                     }
                     else
                     {  
-                        byte[] bytes = Encoding.Default.GetBytes(textBoxTx.Text.ToString());
+                        byte[] bytes = Encoding.Default.GetBytes(textBoxTx.Text);
                         serialPort1.Write(bytes, 0, bytes.Length);
                         mTxDatCnt += textBoxTx.Text.Length/2;
                     }
@@ -340,7 +338,7 @@ namespace SerialPortCommTool
             {
                 // Only text already shown is converted. Data that arrives later is formatted by
                 // the mode in force when it arrives.
-                byte[] bytes = Encoding.Default.GetBytes(textBoxRx.Text.ToString());
+                byte[] bytes = Encoding.Default.GetBytes(textBoxRx.Text);
                 if (bytes.Length > 0)
                 {
                     for (int i = 0; i < bytes.Length; i++)
@@ -395,7 +393,7 @@ namespace SerialPortCommTool
                 // Ticking hex turns the current text into its Encoding.Default bytes shown as hex,
                 // e.g. "AB" becomes "41 42 ". Unticking parses the pairs back and decodes them
                 // with the same encoding.
-                byte[] bytes = Encoding.Default.GetBytes(textBoxTx.Text.ToString());
+                byte[] bytes = Encoding.Default.GetBytes(textBoxTx.Text);
                 if (bytes.Length > 0)
                 {
                     for (int i = 0; i < bytes.Length; i++)
@@ -495,7 +493,6 @@ namespace SerialPortCommTool
         }
         private void SerialSendFileThread(object arg)
         {
-            string str = (string)arg;
             StreamReader sr = new StreamReader(textBoxFilePath.Text.Trim(), Encoding.Default);
             String line;
             while ((line = sr.ReadLine()) != null)
